@@ -1,0 +1,90 @@
+using UnityEngine;
+
+public class PlayerCollider_02 : MonoBehaviour {
+	//VARIABLES*************************************
+	//Explosion game objects.
+	public GameObject Ex_Red, Ex_Blue, Ex_White;
+	//Variables for explosion sound playing on, and positions.
+	public GameObject SoundObject;
+	Vector3 PlayerPosition;
+	//Coin sound.
+	public AudioClip CoinSound;
+
+
+
+	 //Use this for initialization.
+	void  Start (){
+	//Setting car to son of player's transform.
+	transform.parent = PlayerNode.PlayerTransform;
+	
+	return;
+	} //*******************************************
+
+
+
+	//OnCollisionEnter is called when the player's car hits another object.
+	void  OnCollisionEnter  ( Collision c  ){
+	//Handle collisions.
+	if (c.gameObject.tag == "Coin") 
+	{
+	//Play coin sound.
+	GetComponent<AudioSource>().PlayOneShot(CoinSound, 1f);
+	}
+	if (c.gameObject.tag == "Car" || c.gameObject.tag == "Bike") 
+	{
+	//Save score.
+	PlayerPrefs.SetInt("Money", PlayerNode.Money);
+	
+	//Set player as dead.
+	PlayerNode.Living = false;
+	
+	//Set explosion timer
+	CameraShake.ExplosionTimer = 0.5f;
+	
+	//Setting player position as local position.
+	PlayerPosition = new Vector3(transform.position.x, transform.position.y + 1f, transform.position.z);
+	
+	//Instantiate explosions objects on the player position.
+	Instantiate(Ex_Red, PlayerPosition, Quaternion.identity);
+	Instantiate(Ex_Red, PlayerPosition, Quaternion.identity);
+	Instantiate(Ex_Red, PlayerPosition, Quaternion.identity);
+	
+	PlayerPosition = new Vector3(transform.position.x, transform.position.y + 1f, transform.position.z + 0.1f);
+	
+	Instantiate(Ex_Blue, PlayerPosition, Quaternion.identity);
+	Instantiate(Ex_Blue, PlayerPosition, Quaternion.identity);
+	Instantiate(Ex_Blue, PlayerPosition, Quaternion.identity);
+	
+	PlayerPosition = new Vector3(transform.position.x, transform.position.y + 1f, transform.position.z - 0.1f);
+	
+	Instantiate(Ex_White, PlayerPosition, Quaternion.identity);
+	Instantiate(Ex_White, PlayerPosition, Quaternion.identity);
+	Instantiate(Ex_White, PlayerPosition, Quaternion.identity);
+	
+	PlayerPosition = new Vector3(transform.position.x, transform.position.y + 1f, transform.position.z);
+	
+	Instantiate(Ex_Red, PlayerPosition, Quaternion.identity);
+	Instantiate(Ex_Red, PlayerPosition, Quaternion.identity);
+	Instantiate(Ex_Red, PlayerPosition, Quaternion.identity);
+	
+	PlayerPosition = new Vector3(transform.position.x, transform.position.y + 1f, transform.position.z + 0.2f);
+	
+	Instantiate(Ex_Blue, PlayerPosition, Quaternion.identity);
+	Instantiate(Ex_Blue, PlayerPosition, Quaternion.identity);
+	Instantiate(Ex_Blue, PlayerPosition, Quaternion.identity);
+	
+	PlayerPosition = new Vector3(transform.position.x, transform.position.y + 1f, transform.position.z - 0.2f);
+	
+	Instantiate(Ex_White, PlayerPosition, Quaternion.identity);
+	Instantiate(Ex_White, PlayerPosition, Quaternion.identity);
+	Instantiate(Ex_White, PlayerPosition, Quaternion.identity);
+			
+	Instantiate(SoundObject, PlayerPosition, Quaternion.identity);
+	
+	//Destroy this player.
+	Destroy(gameObject);
+	}
+	
+	return;
+	} //*******************************************
+}

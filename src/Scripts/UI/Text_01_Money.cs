@@ -1,0 +1,42 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class Text_01_Money : MonoBehaviour 
+{
+	Text MoneyText;
+	
+	void Start () 
+	{
+		MoneyText = GetComponent<Text>();
+		
+		if(PlayerNode.Bike_Selected == 5)
+		{
+			MoneyText.color = new Color(1,0,0);
+		}	
+		
+		if(PlayerNode.Bike_Selected == 6)
+		{
+			MoneyText.color = new Color(1,1,0);
+		}
+		
+		if(PlayerNode.Bike_Selected == 7)
+		{
+			MoneyText.color = new Color(0,1,1);
+		}
+		
+		if(PlayerNode.Bike_Selected == 9)
+		{
+			MoneyText.color = new Color(0,0.5f,0);
+		}
+		
+		if(PlayerNode.Bike_Selected == 11)
+		{
+			MoneyText.color = new Color(247f/255f,181f/255f,25f/255f);
+		}
+	}
+	
+	void Update()
+	{
+		MoneyText.text = PlayerNode.Money + " @";
+	}
+}
