@@ -1,0 +1,7 @@
+// Stand-in for Soomla's PurchaseType: how a good is paid for.
+namespace Soomla.Store
+{
+	public class PurchaseType
+	{
+	}
+}
