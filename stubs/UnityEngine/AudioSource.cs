@@ -1,13 +1,10 @@
-// Stand-in for Unity's AudioSource: no sound is played; the clips asked for are counted.
+// Stand-in for Unity's AudioSource: no sound is played.
 namespace UnityEngine
 {
 	public class AudioSource : Component
 	{
-		public int Played;
-
 		public void PlayOneShot(AudioClip clip, float volumeScale)
 		{
-			Played++;
 		}
 	}
 }
