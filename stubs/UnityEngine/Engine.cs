@@ -19,7 +19,7 @@ namespace UnityEngine
 		public static string Scene { get; private set; }
 
 		// The live objects, in the order they were made.
-		public static List<GameObject> LiveObjects { get { return Objects.FindAll(o => !o.removed); } }
+		public static List<GameObject> LiveObjects { get { return new List<GameObject>(Objects); } }
 
 		public static void AddScene(string name, Action build)
 		{

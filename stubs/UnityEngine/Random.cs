@@ -17,7 +17,7 @@ namespace UnityEngine
 
 		public static float Range(float min, float max)
 		{
-			return min + (float)(generator.NextDouble() * (max - min));
+			return min + (float)(generator.Next() / (double)(int.MaxValue - 1) * (max - min));
 		}
 
 		public static Vector3 insideUnitSphere
