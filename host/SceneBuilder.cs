@@ -31,8 +31,9 @@ public class SceneBuilder
 	// A child of a prefab or of a scene object, at its parent's place.
 	public GameObject Child(GameObject parent, string name, params Type[] components)
 	{
-		GameObject child = templates.Contains(parent) ? GameObject.Prefab(name) : new GameObject(name);
-		if (templates.Contains(parent))
+		bool template = templates.Contains(parent);
+		GameObject child = template ? GameObject.Prefab(name) : new GameObject(name);
+		if (template)
 		{
 			templates.Add(child);
 		}

@@ -67,7 +67,7 @@ namespace UnityEngine
 
 		static void WakeOne(GameObject obj)
 		{
-			foreach (MonoBehaviour script in Scripts(obj))
+			foreach (MonoBehaviour script in obj.GetComponents<MonoBehaviour>())
 			{
 				Call(script, "Awake");
 				unstarted.Add(script);
@@ -94,7 +94,7 @@ namespace UnityEngine
 			List<MonoBehaviour> running = new List<MonoBehaviour>();
 			foreach (GameObject obj in Objects.ToArray())
 			{
-				running.AddRange(Scripts(obj).FindAll(s => s.started));
+				running.AddRange(Array.FindAll(obj.GetComponents<MonoBehaviour>(), s => s.started));
 			}
 			foreach (MonoBehaviour script in running)
 			{
@@ -115,11 +115,6 @@ namespace UnityEngine
 			{
 				LoadScene(pendingScene);
 			}
-		}
-
-		internal static List<MonoBehaviour> Scripts(GameObject obj)
-		{
-			return obj.components.FindAll(c => c is MonoBehaviour).ConvertAll(c => (MonoBehaviour)c);
 		}
 
 		// Calls a script's message by name; an exception is logged and the frame goes on, as in Unity.

@@ -8,7 +8,6 @@ namespace UnityEngine
 		public string tag = "Untagged";
 		public Transform transform;
 		internal List<Component> components = new List<Component>();
-		internal bool prefab;
 		internal bool destroyed;
 		internal bool removed;
 
@@ -19,7 +18,6 @@ namespace UnityEngine
 
 		GameObject(string name, bool prefab) : base(name)
 		{
-			this.prefab = prefab;
 			transform = new Transform();
 			transform.gameObject = this;
 			components.Add(transform);

@@ -65,7 +65,7 @@ namespace UnityEngine
 		static void Hit(Collider self, Collider other)
 		{
 			Collision collision = new Collision(other);
-			foreach (MonoBehaviour script in Engine.Scripts(self.gameObject))
+			foreach (MonoBehaviour script in self.gameObject.GetComponents<MonoBehaviour>())
 			{
 				Engine.Call(script, "OnCollisionEnter", collision);
 			}
