@@ -3,6 +3,7 @@ using System.Linq;
 using Soomla.Store;
 using Soomla.Store.Example;
 using UnityEngine;
+using UnityEngine.Advertisements;
 using Xunit;
 
 public class JobTests
@@ -116,19 +117,22 @@ public class JobTests
 		Assert.Equal("BEST: 194 M", Session.Text("Text_Best").text);
 	}
 
-	[Fact]
-	public void Job09_TheAdGivesTwentyFiveOncePerRun()
+	[Theory]
+	[InlineData(ShowResult.Finished, 28, "+25@")]
+	[InlineData(ShowResult.Skipped, 3, "TRY LATER")]
+	public void Job09_TheAdGivesTwentyFiveOncePerRunWhenWatchedToTheEnd(ShowResult result, int money, string text)
 	{
 		Session.Open();
 		Session.Play();
 		Assert.False(Session.On("Ad"));
 		Session.RunUntil(() => !PlayerNode.Living);
 		Game.Frames(1);
+		Advertisement.Result = result;
 		Assert.Equal("clicked Ad", Game.Click("Ad"));
 		Game.Frames(1);
-		Assert.Equal(28, PlayerNode.Money);
-		Assert.Equal(28, PlayerPrefs.GetInt("Money"));
-		Assert.Equal("+25@", Session.Text("Text_AdMoney").text);
+		Assert.Equal(money, PlayerNode.Money);
+		Assert.Equal(money, PlayerPrefs.GetInt("Money"));
+		Assert.Equal(text, Session.Text("Text_AdMoney").text);
 		Assert.Equal("Ad is off", Game.Click("Ad"));
 	}
 

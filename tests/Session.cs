@@ -23,6 +23,7 @@ public static class Session
 		PlayerPrefs.SetInt("MaxDist", best);
 		UnityEngine.Random.InitState(seed);
 		Advertisement.isSupported = ads;
+		Advertisement.Result = ShowResult.Finished;
 		Game.Start();
 	}
 

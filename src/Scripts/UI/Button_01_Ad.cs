@@ -61,10 +61,13 @@ public class Button_01_Ad : MonoBehaviour
 			ShowOptions options = new ShowOptions();
 			options.resultCallback = result =>
 			{
-				PlayerNode.Money = PlayerNode.Money + 25;
-				PlayerPrefs.SetInt("Money", PlayerNode.Money);
-				Instantiate(ChaChingObject, PlayerNode.PlayerTransform.position, Quaternion.identity);
-				AdWorked = true;
+				if(result == ShowResult.Finished)
+				{
+					PlayerNode.Money = PlayerNode.Money + 25;
+					PlayerPrefs.SetInt("Money", PlayerNode.Money);
+					Instantiate(ChaChingObject, PlayerNode.PlayerTransform.position, Quaternion.identity);
+					AdWorked = true;
+				}
 			};
 			
 			Advertisement.Show(null, options);

@@ -1,4 +1,4 @@
-// Stand-in for the Unity Ads service: no ad is shown; once initialized an ad is ready, and showing one reports it finished.
+// Stand-in for the Unity Ads service: no ad is shown; once initialized an ad is ready, and showing one reports it finished (or what a test set).
 namespace UnityEngine.Advertisements
 {
 	public static class Advertisement
@@ -7,6 +7,9 @@ namespace UnityEngine.Advertisements
 
 		// Whether this device takes ads; a test may turn it off.
 		public static bool isSupported = true;
+
+		// How a shown ad ends; a test may make it skipped or failed.
+		public static ShowResult Result = ShowResult.Finished;
 
 		public static void Initialize(string gameId, bool testMode)
 		{
@@ -20,7 +23,7 @@ namespace UnityEngine.Advertisements
 
 		public static void Show(string placementId, ShowOptions options)
 		{
-			options.resultCallback(ShowResult.Finished);
+			options.resultCallback(Result);
 		}
 	}
 }
