@@ -1,4 +1,6 @@
 // The rules the run rests on: steering (Tap_01) and what each vehicle's spawners choose.
+using System;
+using System.IO;
 using System.Linq;
 using UnityEngine;
 using Xunit;
@@ -50,5 +52,24 @@ public class RunRuleTests
 		Assert.True(Session.RunUntil(() => Session.Count(name + "(Clone)") > 0 || !PlayerNode.Living));
 		Assert.True(Session.Count(name + "(Clone)") > 0);
 		Assert.Equal(0, Session.Count("Car_Red(Clone)"));
+	}
+
+	[Fact]
+	public void TheBoulevardMeetsNoEnemyAndNothingThrows()
+	{
+		Session.Open(11, seed: 9);
+		Session.Play();
+		TextWriter stderr = Console.Error;
+		StringWriter errors = new StringWriter();
+		Console.SetError(errors);
+		try
+		{
+			Assert.True(Session.RunUntil(() => PlayerNode.PlayerTransform.position.z >= 200));
+		}
+		finally
+		{
+			Console.SetError(stderr);
+		}
+		Assert.DoesNotContain("EnemySpawner", errors.ToString());
 	}
 }

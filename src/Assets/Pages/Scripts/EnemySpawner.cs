@@ -53,7 +53,7 @@ public class EnemySpawner : MonoBehaviour {
 		}
 	}
 	void SpawnAttackers(){
-		if(PlayerNode.Bike_Selected != 8 && PlayerNode.Bike_Selected != 6&& PlayerNode.Bike_Selected != 12 && PlayerNode.Bike_Selected != 13){
+		if(Enemy != null && PlayerNode.Bike_Selected != 8 && PlayerNode.Bike_Selected != 6&& PlayerNode.Bike_Selected != 12 && PlayerNode.Bike_Selected != 13){
 			if(AttackType == 1){
 				Instantiate(Enemy, new Vector3(-1+(PlayerNode.PlayerLane*2),0,PlayerNode.PlayerTransform.position.z+50), Quaternion.Euler(-90,-90,0));
 			}
