@@ -55,7 +55,7 @@ public class RunRuleTests
 	}
 
 	[Fact]
-	public void TheBoulevardMeetsNoEnemyAndNothingThrows()
+	public void TheBoulevardMeetsNoEnemyAndTheEnemySpawnerDoesNotThrow()
 	{
 		Session.Open(11, seed: 9);
 		Session.Play();
