@@ -4,38 +4,38 @@ using UnityEngine.UI;
 public class Text_01_Best : MonoBehaviour 
 {
 
-	Text MoneyText;
+	Text BestText;
 	
 	void Start () 
 	{
-		MoneyText = GetComponent<Text>();
+		BestText = GetComponent<Text>();
 		
 		if(PlayerNode.Bike_Selected == 5)
 		{
-			MoneyText.color = new Color(1,0,0);
+			BestText.color = new Color(1,0,0);
 		}	
 		
 		if(PlayerNode.Bike_Selected == 6)
 		{
-			MoneyText.color = new Color(1,1,0);
+			BestText.color = new Color(1,1,0);
 		}
 		
 		if(PlayerNode.Bike_Selected == 7)
 		{
-			MoneyText.color = new Color(0,1,1);
+			BestText.color = new Color(0,1,1);
 		}
 		
 		if(PlayerNode.Bike_Selected == 9)
 		{
-			MoneyText.color = new Color(0,0.5f,0);
+			BestText.color = new Color(0,0.5f,0);
 		}
 		
 		if(PlayerNode.Bike_Selected == 11)
 		{
-			MoneyText.color = new Color(247f/255f,181f/255f,25f/255f);
+			BestText.color = new Color(247f/255f,181f/255f,25f/255f);
 		}
 
-		MoneyText.text = "BEST: " + PlayerNode.Best + " M";
+		BestText.text = "BEST: " + PlayerNode.Best + " M";
 	}
 
 

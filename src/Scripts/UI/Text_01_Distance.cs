@@ -3,40 +3,40 @@ using UnityEngine.UI;
 
 public class Text_01_Distance : MonoBehaviour 
 {
-	Text MoneyText;
+	Text DistanceText;
 	
 	void Start () 
 	{
-		MoneyText = GetComponent<Text>();
+		DistanceText = GetComponent<Text>();
 		
 		if(PlayerNode.Bike_Selected == 5)
 		{
-			MoneyText.color = new Color(1,0,0);
+			DistanceText.color = new Color(1,0,0);
 		}	
 		
 		if(PlayerNode.Bike_Selected == 6)
 		{
-			MoneyText.color = new Color(1,1,0);
+			DistanceText.color = new Color(1,1,0);
 		}
 		
 		if(PlayerNode.Bike_Selected == 7)
 		{
-			MoneyText.color = new Color(0,1,1);
+			DistanceText.color = new Color(0,1,1);
 		}
 		
 		if(PlayerNode.Bike_Selected == 9)
 		{
-			MoneyText.color = new Color(0,0.5f,0);
+			DistanceText.color = new Color(0,0.5f,0);
 		}
 		
 		if(PlayerNode.Bike_Selected == 11)
 		{
-			MoneyText.color = new Color(247f/255f,181f/255f,25f/255f);
+			DistanceText.color = new Color(247f/255f,181f/255f,25f/255f);
 		}
 	}
 	
 	void Update()
 	{
-		MoneyText.text = (int)PlayerNode.PlayerTransform.position.z + " M";
+		DistanceText.text = (int)PlayerNode.PlayerTransform.position.z + " M";
 	}
 }
