@@ -3,31 +3,31 @@ using UnityEngine.UI;
 
 public class Image_01_Loading : MonoBehaviour 
 {
-	RectTransform _r;
+	RectTransform ImageRect;
 
 	void Start ()
 	{
-		_r = GetComponent<RectTransform>();
+		ImageRect = GetComponent<RectTransform>();
 	}
 	
 	void Update()
 	{
 		if(Gui.Replay == false && Gui.Change == false)
 		{
-			if(_r.anchoredPosition.x > -798)
+			if(ImageRect.anchoredPosition.x > -798)
 			{
-				_r.anchoredPosition = new Vector2(_r.anchoredPosition.x - 21, 0);
+				ImageRect.anchoredPosition = new Vector2(ImageRect.anchoredPosition.x - 21, 0);
 			}
 		}
 
 		if(Gui.Replay || Gui.Change)
 		{
-			if(_r.anchoredPosition.x < 0)
+			if(ImageRect.anchoredPosition.x < 0)
 			{
-				_r.anchoredPosition = new Vector2(_r.anchoredPosition.x + 21, 0);
+				ImageRect.anchoredPosition = new Vector2(ImageRect.anchoredPosition.x + 21, 0);
 			}
 
-			if(_r.anchoredPosition.x >= 0)
+			if(ImageRect.anchoredPosition.x >= 0)
 			{
 				if(PlayerPrefs.GetInt("MaxDist") < (int)PlayerNode.PlayerTransform.position.z)
 				{

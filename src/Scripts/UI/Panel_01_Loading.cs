@@ -3,28 +3,28 @@ using UnityEngine.UI;
 
 public class Panel_01_Loading : MonoBehaviour 
 {
-	RectTransform _r;
+	RectTransform PanelRect;
 
 	void Start ()
 	{
-		_r = GetComponent<RectTransform>();
+		PanelRect = GetComponent<RectTransform>();
 	}
 	
 	void Update()
 	{
 		if(Gui.Replay == false && Gui.Change == false)
 		{
-			if(_r.anchoredPosition.x < 1080)
+			if(PanelRect.anchoredPosition.x < 1080)
 			{
-				_r.anchoredPosition = new Vector2(_r.anchoredPosition.x + 36, 0);
+				PanelRect.anchoredPosition = new Vector2(PanelRect.anchoredPosition.x + 36, 0);
 			}
 		}
 
 		if(Gui.Replay || Gui.Change)
 		{
-			if(_r.anchoredPosition.x > 0)
+			if(PanelRect.anchoredPosition.x > 0)
 			{
-				_r.anchoredPosition = new Vector2(_r.anchoredPosition.x - 36, 0);
+				PanelRect.anchoredPosition = new Vector2(PanelRect.anchoredPosition.x - 36, 0);
 			}
 		}
 

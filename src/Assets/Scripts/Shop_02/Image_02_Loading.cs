@@ -3,31 +3,31 @@ using Soomla.Store.Example;
 
 public class Image_02_Loading : MonoBehaviour {
 
-	private RectTransform _r;
+	private RectTransform ImageRect;
 	
 	void Start ()
 	{
-	    _r = GetComponent<RectTransform>();
+	    ImageRect = GetComponent<RectTransform>();
 	}
 	                
 	void Update () 
 	{	
 		if (!PixelWindow.Change_02)
 		{
-			if (_r.anchoredPosition.x > -798)
+			if (ImageRect.anchoredPosition.x > -798)
 			{
-			    _r.anchoredPosition = new Vector2(_r.anchoredPosition.x - 21, 0);
+			    ImageRect.anchoredPosition = new Vector2(ImageRect.anchoredPosition.x - 21, 0);
 			}
 		}
 			
 		if (PixelWindow.Change_02)
 		{
-			if (_r.anchoredPosition.x < 0)
+			if (ImageRect.anchoredPosition.x < 0)
 			{
-			    _r.anchoredPosition = new Vector2(_r.anchoredPosition.x + 21, 0);
+			    ImageRect.anchoredPosition = new Vector2(ImageRect.anchoredPosition.x + 21, 0);
 			}
 			    
-			if (_r.anchoredPosition.x >= 0)
+			if (ImageRect.anchoredPosition.x >= 0)
 			{
 			    PlayerPrefs.SetInt ("Bikes_Bought_02",PixelWindow.Bikes_Bought[2]);
 			    PlayerPrefs.SetInt ("Bikes_Bought_03",PixelWindow.Bikes_Bought[3]);

@@ -3,28 +3,28 @@ using Soomla.Store.Example;
 
 public class Panel_02_Loading : MonoBehaviour {
 
-	private RectTransform _r;
+	private RectTransform PanelRect;
 
 	void Start ()
 	{
-	    _r = GetComponent<RectTransform>();
+	    PanelRect = GetComponent<RectTransform>();
 	}
 	                
 	void Update () 
 	{	
 		if (!PixelWindow.Change_02)
 		{
-			if (_r.anchoredPosition.x < 1080)
+			if (PanelRect.anchoredPosition.x < 1080)
 			{
-			    _r.anchoredPosition = new Vector2(_r.anchoredPosition.x + 36, 0);
+			    PanelRect.anchoredPosition = new Vector2(PanelRect.anchoredPosition.x + 36, 0);
 			}
 		}
 			
 		if (PixelWindow.Change_02)
 		{
-			if (_r.anchoredPosition.x > 0)
+			if (PanelRect.anchoredPosition.x > 0)
 			{
-			    _r.anchoredPosition = new Vector2(_r.anchoredPosition.x - 36, 0);
+			    PanelRect.anchoredPosition = new Vector2(PanelRect.anchoredPosition.x - 36, 0);
 			}
 		}
 	}
