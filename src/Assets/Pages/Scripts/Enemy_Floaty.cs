@@ -2,36 +2,36 @@ using UnityEngine;
 
 public class Enemy_Floaty : MonoBehaviour {
 
-	Rigidbody EXRigidbody;
-	Transform _t;
+	Rigidbody FloatyRigidbody;
+	Transform FloatyTransform;
 	public GameObject Ex_Water;
 	bool dry;
 	public GameObject SplashObject;
 
 	void Start () {
 		dry = false;
-		EXRigidbody = GetComponent<Rigidbody>();
-		_t = transform;
+		FloatyRigidbody = GetComponent<Rigidbody>();
+		FloatyTransform = transform;
 	}
 	
 	// Update is called once per frame
 	void Update () {
-		if(PlayerCollider_13.PlayerTransform.position.z > _t.position.z-2.514f){
-			if(PlayerCollider_13.PlayerTransform.position.x <= _t.position.x+0.407f && PlayerCollider_13.PlayerTransform.position.x >= _t.position.x-0.407f && !dry && PlayerCollider_13.PlayerTransform.position.z < _t.position.z){
+		if(PlayerCollider_13.PlayerTransform.position.z > FloatyTransform.position.z-2.514f){
+			if(PlayerCollider_13.PlayerTransform.position.x <= FloatyTransform.position.x+0.407f && PlayerCollider_13.PlayerTransform.position.x >= FloatyTransform.position.x-0.407f && !dry && PlayerCollider_13.PlayerTransform.position.z < FloatyTransform.position.z){
 				Enemyfly();
 			}
 		}
-		if(_t.position.y < -0.2f && dry){
-			Instantiate(Ex_Water, _t.position, Quaternion.identity);
-			Instantiate(Ex_Water, _t.position, Quaternion.identity);
-			Instantiate(Ex_Water, _t.position, Quaternion.identity);
-			Instantiate(Ex_Water, _t.position, Quaternion.identity);
-			Instantiate(Ex_Water, _t.position, Quaternion.identity);
-			Instantiate(Ex_Water, _t.position, Quaternion.identity);
-			Instantiate(Ex_Water, _t.position, Quaternion.identity);
-			Instantiate(Ex_Water, _t.position, Quaternion.identity);
-			Instantiate(Ex_Water, _t.position, Quaternion.identity);
-			Instantiate(SplashObject, _t.position, Quaternion.identity);
+		if(FloatyTransform.position.y < -0.2f && dry){
+			Instantiate(Ex_Water, FloatyTransform.position, Quaternion.identity);
+			Instantiate(Ex_Water, FloatyTransform.position, Quaternion.identity);
+			Instantiate(Ex_Water, FloatyTransform.position, Quaternion.identity);
+			Instantiate(Ex_Water, FloatyTransform.position, Quaternion.identity);
+			Instantiate(Ex_Water, FloatyTransform.position, Quaternion.identity);
+			Instantiate(Ex_Water, FloatyTransform.position, Quaternion.identity);
+			Instantiate(Ex_Water, FloatyTransform.position, Quaternion.identity);
+			Instantiate(Ex_Water, FloatyTransform.position, Quaternion.identity);
+			Instantiate(Ex_Water, FloatyTransform.position, Quaternion.identity);
+			Instantiate(SplashObject, FloatyTransform.position, Quaternion.identity);
 			Destroy(this.gameObject);
 		}
 	}
@@ -42,7 +42,7 @@ public class Enemy_Floaty : MonoBehaviour {
 	}
 	void Enemyfly(){
 		dry = true;
-		EXRigidbody.velocity = new Vector3(0,PlayerNode.PlayerSpeed/3, PlayerNode.PlayerSpeed*1.25f);
-		EXRigidbody.useGravity = true;
+		FloatyRigidbody.velocity = new Vector3(0,PlayerNode.PlayerSpeed/3, PlayerNode.PlayerSpeed*1.25f);
+		FloatyRigidbody.useGravity = true;
 	}
 }
