@@ -9,13 +9,13 @@ public class PlayerCollider_07 : MonoBehaviour {
     private Vector3 PlayerPosition;
     public static bool Ring1;
 	public static bool Ring2;
-	public static Transform CTr;
+	public static Transform PlayerTransform;
     public AudioClip CoinSound;
 
 	void Start()
 	{
 		transform.parent = PlayerNode.PlayerTransform;
-		CTr = transform;
+		PlayerTransform = transform;
 		Ring1 = false;
 		Ring2 = false;
 	}
@@ -24,12 +24,12 @@ public class PlayerCollider_07 : MonoBehaviour {
 	{
 		if (!Ring1) 
 		{
-			Instantiate (Ring, new Vector3 (CTr.position.x, .35f, CTr.position.z + .2f), Quaternion.Euler (270f, 180f, 0f));
+			Instantiate (Ring, new Vector3 (PlayerTransform.position.x, .35f, PlayerTransform.position.z + .2f), Quaternion.Euler (270f, 180f, 0f));
 			Ring1 = true;
 		}
 		if (!Ring2) 
 		{
-			Instantiate (Ring, new Vector3 (CTr.position.x, .35f, CTr.position.z + 1.4f), Quaternion.Euler (270f, 180f, 0f));
+			Instantiate (Ring, new Vector3 (PlayerTransform.position.x, .35f, PlayerTransform.position.z + 1.4f), Quaternion.Euler (270f, 180f, 0f));
 			Ring2 = true;
 		}
 	}

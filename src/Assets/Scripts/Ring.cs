@@ -15,7 +15,7 @@ public class Ring : MonoBehaviour {
 	void Update () {
         if (PlayerNode.Living == true)
         {
-            RingTransform.localPosition = Vector3.MoveTowards(RingTransform.localPosition, new Vector3(PlayerCollider_07.CTr.position.x, RingTransform.position.y, RingTransform.position.z), 10 * Time.deltaTime);
+            RingTransform.localPosition = Vector3.MoveTowards(RingTransform.localPosition, new Vector3(PlayerCollider_07.PlayerTransform.position.x, RingTransform.position.y, RingTransform.position.z), 10 * Time.deltaTime);
             RingTransform.Translate(Vector3.up * PlayerNode.PlayerSpeed * Time.deltaTime);
             RingTransform.Translate(Vector3.back * 0.5f * Time.deltaTime);
         }
@@ -24,13 +24,13 @@ public class Ring : MonoBehaviour {
 
         if (RingTransform.position.y <= 0.15f && Teller == true)
         {
-            if (RingTransform.position.z < PlayerCollider_07.CTr.position.z + 1)
+            if (RingTransform.position.z < PlayerCollider_07.PlayerTransform.position.z + 1)
             {
                 PlayerCollider_07.Ring1 = false;
                 Teller = false;
             }
 
-            if (RingTransform.position.z > PlayerCollider_07.CTr.position.z + 1)
+            if (RingTransform.position.z > PlayerCollider_07.PlayerTransform.position.z + 1)
             {
                 PlayerCollider_07.Ring2 = false;
                 Teller = false;
