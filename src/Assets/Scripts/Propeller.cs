@@ -2,15 +2,15 @@ using UnityEngine;
 
 public class Propeller : MonoBehaviour {
 
-    Transform WheelTransform;
+    Transform PropellerTransform;
 
 	// Use this for initialization
 	void Start () {
-        WheelTransform = transform;
+        PropellerTransform = transform;
 	}
 	
 	// Update is called once per frame
 	void Update () {
-        WheelTransform.Rotate(Vector3.forward * PlayerNode.PlayerSpeed * -20 * Time.deltaTime);
+        PropellerTransform.Rotate(Vector3.forward * PlayerNode.PlayerSpeed * -20 * Time.deltaTime);
     }
 }
