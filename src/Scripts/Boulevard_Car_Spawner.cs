@@ -19,10 +19,7 @@ public class Boulevard_Car_Spawner : MonoBehaviour
 
 	void Update () 
 	{
-		Vector3 _pos;
-		_pos = PlayerNode.PlayerTransform.position;
-
-		if(_pos.z >= PlayerPosition)
+		if(PlayerNode.PlayerTransform.position.z >= PlayerPosition)
 		{
 			CarNumber = Random.Range(1,3);
 

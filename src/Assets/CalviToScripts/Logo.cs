@@ -32,9 +32,7 @@ public class Logo : MonoBehaviour {
 	if (DownTimer > 0) {DownTimer -= 1 * Time.deltaTime;}
 	
 	//Destroy logo, if logo's distance is modest far to player.
-	Vector3 logoPosition;
-	logoPosition = LogoTransform.position;
-	if (logoPosition.z < PlayerNode.PlayerTransform.position.z - 10) {Destroy(gameObject);}
+	if (LogoTransform.position.z < PlayerNode.PlayerTransform.position.z - 10) {Destroy(gameObject);}
 	
 	return;
 	} //*******************************************

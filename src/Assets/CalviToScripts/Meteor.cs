@@ -32,9 +32,7 @@ public class Meteor : MonoBehaviour {
 	MeteorTransform.Rotate(Vector3.forward * Zs * Time.deltaTime);
 	
 	//Destroy meteor, if meteor's distance is modest far to player.
-	Vector3 meteorPosition;
-	meteorPosition = MeteorTransform.position;
-	if (meteorPosition.z < PlayerNode.PlayerTransform.position.z - 10) {Destroy(gameObject);}
+	if (MeteorTransform.position.z < PlayerNode.PlayerTransform.position.z - 10) {Destroy(gameObject);}
 	
 	return;
 	} //*******************************************

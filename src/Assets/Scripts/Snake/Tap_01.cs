@@ -20,8 +20,7 @@ public class Tap_01 : MonoBehaviour {
 	{
 		if (PlayerNode.Bike_Selected == 10 || PlayerNode.Bike_Selected == 4)
 		{
-			Touch touch = Input.GetTouch(0);
-			var touchPos = touch.position;
+			var touchPos = Input.GetTouch(0).position;
 			
 
 			if (touchPos.x > Screen.width/2+Screen.height/14 && PlayerNode.PlayerLane < 5 && Tapable)
@@ -45,8 +44,7 @@ public class Tap_01 : MonoBehaviour {
 		if (PlayerNode.Bike_Selected != 10 && PlayerNode.Bike_Selected != 4)
 		{
 			
-			Touch touch = Input.GetTouch(0);
-			var touchPos = touch.position;
+			var touchPos = Input.GetTouch(0).position;
 			
 			if (touchPos.x > Screen.width/2 && PlayerNode.PlayerLane < 5 && Tapable)
 			{
