@@ -58,7 +58,8 @@ public class JobTests
 	{
 		Session.Open();
 		Session.Play();
-		Assert.True(Session.RunUntil(() => Session.Count("EnemyBike_01(Clone)") > 0));
+		string errors = Session.Errors(() => Assert.True(Session.RunUntil(() => Session.Count("EnemyBike_01(Clone)") > 0)));
+		Assert.DoesNotContain("CarSpawner", errors);
 		float z = PlayerNode.PlayerTransform.position.z;
 		Assert.True(z >= 165);
 		Assert.Contains(Engine.LiveObjects, o => o.tag == "Car" && o.transform.position.z > z);

@@ -1,6 +1,4 @@
 // The rules the run rests on: steering (Tap_01) and what each vehicle's spawners choose.
-using System;
-using System.IO;
 using System.Linq;
 using UnityEngine;
 using Xunit;
@@ -59,17 +57,7 @@ public class RunRuleTests
 	{
 		Session.Open(11, seed: 9);
 		Session.Play();
-		TextWriter stderr = Console.Error;
-		StringWriter errors = new StringWriter();
-		Console.SetError(errors);
-		try
-		{
-			Assert.True(Session.RunUntil(() => PlayerNode.PlayerTransform.position.z >= 200));
-		}
-		finally
-		{
-			Console.SetError(stderr);
-		}
-		Assert.DoesNotContain("EnemySpawner", errors.ToString());
+		string errors = Session.Errors(() => Assert.True(Session.RunUntil(() => PlayerNode.PlayerTransform.position.z >= 200)));
+		Assert.DoesNotContain("EnemySpawner", errors);
 	}
 }

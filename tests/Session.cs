@@ -12,8 +12,8 @@ using Xunit;
 
 public static class Session
 {
-	// Seed 22: vehicle 1 in lane 3 picks up 3 coins, then an enemy bike hits it at 194 m.
-	public const int CoinsThenEnemy = 22;
+	// Seed 90: vehicle 1 in lane 3 picks up 3 coins, then an enemy bike hits it at 194 m.
+	public const int CoinsThenEnemy = 90;
 
 	public static void Open(int vehicle = 1, int money = 0, int seed = CoinsThenEnemy, int best = 0, bool ads = true)
 	{
@@ -52,6 +52,23 @@ public static class Session
 			Game.Frames(1);
 		}
 		return done();
+	}
+
+	// Runs the steps and returns what the scripts logged to stderr meanwhile.
+	public static string Errors(Action steps)
+	{
+		TextWriter stderr = Console.Error;
+		StringWriter errors = new StringWriter();
+		Console.SetError(errors);
+		try
+		{
+			steps();
+		}
+		finally
+		{
+			Console.SetError(stderr);
+		}
+		return errors.ToString();
 	}
 
 	public static GameObject Find(string name)

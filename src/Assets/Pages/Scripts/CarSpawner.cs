@@ -59,7 +59,7 @@ public class CarSpawner : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		if(PlayerNode.PlayerTransform.position.z >= PlayerPOS){
-			CarNumber = Random.Range(1, 4);
+			CarNumber = Random.Range(1, Car[3] == null ? 3 : 4);
 			Lane = Random.Range(1, 6);
 			if(PlayerNode.Bike_Selected != 8){
 				Lane--;
