@@ -227,5 +227,6 @@ public class JobTests
 		Game.Frames(1);
 		Assert.Equal(3, PlayerPrefs.GetInt("Bike_Selected"));
 		Assert.Equal(1, Session.Count("Bike_03(Clone)"));
+		Assert.Null(StoreEvents.OnSoomlaStoreInitialized);
 	}
 }

@@ -26,11 +26,15 @@ namespace UnityEngine
 			scenes[name] = build;
 		}
 
-		// Removes every object, builds the named scene, then wakes all its objects.
+		// Destroys every object (calling OnDestroy), builds the named scene, then wakes all its objects.
 		public static void LoadScene(string name)
 		{
 			foreach (GameObject obj in Objects)
 			{
+				foreach (MonoBehaviour script in obj.GetComponents<MonoBehaviour>())
+				{
+					Call(script, "OnDestroy");
+				}
 				obj.removed = true;
 			}
 			Objects = new List<GameObject>();

@@ -1,4 +1,4 @@
-// Stand-in for Unity's MonoBehaviour: a script whose Awake, Start, Update, OnGUI and OnCollisionEnter the engine calls.
+// Stand-in for Unity's MonoBehaviour: a script whose Awake, Start, Update, OnGUI, OnCollisionEnter and OnDestroy the engine calls.
 namespace UnityEngine
 {
 	public class MonoBehaviour : Component

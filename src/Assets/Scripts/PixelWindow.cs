@@ -96,6 +96,11 @@ namespace Soomla.Store.Example
         {
         }
 
+        private void OnDestroy()                                                                // Let go of the store's static event when the scene unloads.
+        {
+            StoreEvents.OnSoomlaStoreInitialized -= onSoomlaStoreInitialized;
+        }
+
         public void Lanlazo_Change()                                                             // This function selects the bike currently being viewed.
         {
             PlayerNode.Bike_Selected = CameraMovement_02.Bike_Viewed;
